@@ -19,11 +19,11 @@ namespace LiveTilesAgent
                 if (tile != null)
                 {
                     Random rnd = new Random();
-                    StandardTileData TileToPin = new StandardTileData()
+                    StandardTileData tileData = new StandardTileData()
                     {
                         Count = rnd.Next(0, 99) //basta un numero
                     };
-                    tile.Update(TileToPin);
+                    tile.Update(tileData);
                 }
             }
             else if (task is ResourceIntensiveTask)
